@@ -11,13 +11,23 @@ namespace com.quavanex.alsavel.codegen.Infra.Tests
   /// </summary>
   public class MTLCodeEditorModelTest
   {
-    private static VSDUserCode AddUserLeaf(MTLCodeBlockNode iParent, string iCode)
+    private static void AddUserLeaf(MTLCodeBlockNode iParent, VSDUserCode iUserCode)
     {
-      VSDUserCode userCode = new VSDUserCode(iCode);
       MTLUserCodeChangePublisher publisher = new MTLUserCodeChangePublisher();
-      publisher.SetTargetObject(userCode);
-      new MTLCodeBlockLeaf(iParent, iCode, false).AddCodePublisher(publisher);
-      return userCode;
+      publisher.SetTargetObject(iUserCode);
+      new MTLCodeBlockLeaf(iParent, iUserCode.UserCode, false).AddCodePublisher(publisher);
+    }
+
+    /// <summary>
+    /// A read-only leaf, an editable leaf linked to iUserCode, and a read-only leaf.
+    /// </summary>
+    private static MTLCodeEditorModel BuildModel(string iBefore, VSDUserCode iUserCode, string iAfter)
+    {
+      MTLCodeBlockNode root = new MTLCodeBlockNode(null);
+      new MTLCodeBlockLeaf(root, iBefore, 0);
+      AddUserLeaf(root, iUserCode);
+      new MTLCodeBlockLeaf(root, iAfter, 0);
+      return new MTLCodeEditorModel(root);
     }
 
     private static void AssertSegment(int iFirstLine, int iFirstIndex, int iSecondLine, int iSecondIndex, MTLCodeSegment iSegment)
@@ -29,11 +39,8 @@ namespace com.quavanex.alsavel.codegen.Infra.Tests
     [Fact]
     public void EditInUserBlockReachesUserCode()
     {
-      MTLCodeBlockNode root = new MTLCodeBlockNode(null);
-      new MTLCodeBlockLeaf(root, "void f() {\n", 0);
-      VSDUserCode userCode = AddUserLeaf(root, "  x = 1;\n");
-      new MTLCodeBlockLeaf(root, "}\n", 0);
-      MTLCodeEditorModel model = new MTLCodeEditorModel(root);
+      VSDUserCode userCode = new VSDUserCode("  x = 1;\n");
+      MTLCodeEditorModel model = BuildModel("void f() {\n", userCode, "}\n");
 
       model.ChangeText(new MTLCodePosition(1, 6), new MTLCodePosition(1, 7), "42");
 
@@ -44,11 +51,7 @@ namespace com.quavanex.alsavel.codegen.Infra.Tests
     [Fact]
     public void EditAddingLineMovesLaterBlocks()
     {
-      MTLCodeBlockNode root = new MTLCodeBlockNode(null);
-      new MTLCodeBlockLeaf(root, "class A {\n", 0);
-      AddUserLeaf(root, "  int x;");
-      new MTLCodeBlockLeaf(root, "\n}\n", 0);
-      MTLCodeEditorModel model = new MTLCodeEditorModel(root);
+      MTLCodeEditorModel model = BuildModel("class A {\n", new VSDUserCode("  int x;"), "\n}\n");
 
       model.ChangeText(new MTLCodePosition(1, 8), new MTLCodePosition(1, 8), "\n  int y;");
 
@@ -61,11 +64,8 @@ namespace com.quavanex.alsavel.codegen.Infra.Tests
     [Fact]
     public void EditAtEndOfReadOnlyLeafAndRefusedEdits()
     {
-      MTLCodeBlockNode root = new MTLCodeBlockNode(null);
-      new MTLCodeBlockLeaf(root, "a", 0);
-      VSDUserCode userCode = AddUserLeaf(root, "");
-      new MTLCodeBlockLeaf(root, "b", 0);
-      MTLCodeEditorModel model = new MTLCodeEditorModel(root);
+      VSDUserCode userCode = new VSDUserCode("");
+      MTLCodeEditorModel model = BuildModel("a", userCode, "b");
 
       model.ChangeText(new MTLCodePosition(0, 1), new MTLCodePosition(0, 1), "X");
       Assert.Equal("aXb", model.GetCode());
@@ -101,9 +101,9 @@ namespace com.quavanex.alsavel.codegen.Infra.Tests
       MTLCodeBlockNode root = new MTLCodeBlockNode(null);
       new MTLCodeBlockLeaf(root, "ab", 0);
       new MTLCodeBlockLeaf(root, "c\n", 0);
-      AddUserLeaf(root, "");
+      AddUserLeaf(root, new VSDUserCode(""));
       new MTLCodeBlockLeaf(root, "d", 0);
-      AddUserLeaf(root, "e");
+      AddUserLeaf(root, new VSDUserCode("e"));
       new MTLCodeBlockLeaf(root, "f", 0);
       new MTLCodeBlockLeaf(root, "g", 0);
 
@@ -119,9 +119,10 @@ namespace com.quavanex.alsavel.codegen.Infra.Tests
     public void UserCodePositionIsItsLeafSegment()
     {
       MTLCodeBlockNode root = new MTLCodeBlockNode(null);
-      AddUserLeaf(root, "first\n");
+      AddUserLeaf(root, new VSDUserCode("first\n"));
       new MTLCodeBlockLeaf(root, "{\n", 0);
-      VSDUserCode second = AddUserLeaf(root, "second");
+      VSDUserCode second = new VSDUserCode("second");
+      AddUserLeaf(root, second);
       MTLCodeEditorModel model = new MTLCodeEditorModel(root);
 
       AssertSegment(2, 0, 2, 6, model.GetUserCodePosition(second));
