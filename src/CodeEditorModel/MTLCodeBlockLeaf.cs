@@ -21,15 +21,14 @@ namespace com.quavanex.alsavel.codegen.Infra.CodeEditorModel
       set
       {
         // Signal change to the publishers
-        string newString = value;
         // Publishers are told before _content changes, so each gets both the old and the new text.
         // With no publishers, the content simply changes.
         foreach (MTLICodeChangePublisher publisher in _codePublisherList)
         {
-          publisher.PropagateCodeChange(_content, newString);
+          publisher.PropagateCodeChange(_content, value);
         }
         // Change the content
-        _content = newString;
+        _content = value;
         // Keeps EndPosition in step with the text, since the editor model places the next block at
         // this end.
         UpdateEndPosition();

@@ -50,9 +50,6 @@ namespace com.quavanex.alsavel.codegen.Infra.CodeEditorModel
     /// </summary>
     public static MTLCodePosition operator +(MTLCodePosition iStartPosition, char iChar)
     {
-      int line = iStartPosition.Line;
-      int index = iStartPosition.Index;
-
       if (iChar == '\n') {
           return new MTLCodePosition(iStartPosition.Line+1, 0);
         } else return new MTLCodePosition(iStartPosition.Line, iStartPosition.Index+1);

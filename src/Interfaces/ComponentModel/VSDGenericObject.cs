@@ -62,7 +62,7 @@ namespace com.quavanex.alsavel.codegen.Infra.Interfaces.ComponentModel
         object subValue = info.GetValue(_value, null);
         // A null property value gives a wrapper of null, which counts as an empty list.
         if (subValue == null)
-          return new VSDGenericObject(info.GetValue(_value, null));
+          return new VSDGenericObject(subValue);
         return BuildGenericModelObject(subValue);
       }
       return null;
