@@ -21,8 +21,8 @@ namespace com.quavanex.alsavel.codegen.Infra.CodeEditorModel
     }
 
     /// <summary>
-    /// Blank lines get no indentation. Example: level 1, "a\n\nb" with lineBegin true gives "
-    /// a\n\n    b".
+    /// Blank lines get no indentation. Example: level 1, "a\n\nb" with lineBegin true gives
+    /// "    a\n\n    b".
     /// </summary>
     private static string addIndentation(string iContent, int indentationLevel, bool lineBegin)
     {
